@@ -54,6 +54,8 @@ namespace ProgramInfo
           viewModel.SupportChips = new System.Collections.ObjectModel.ObservableCollection<IniChipInfo>(programFile.ChipSupports);
 
           gridFunctionDesc.Children.Clear();
+          gridFunctionDesc.ColumnDefinitions.Clear();
+          gridFunctionDesc.RowDefinitions.Clear();
           // There is one column per category, and GetDetails always creates eight. The row count
           // follows the longest category. Example: ten enabled functions put two in each of the
           // first two categories and one in each of the rest, so rowCount is 2.
@@ -168,6 +170,8 @@ namespace ProgramInfo
         viewModel.DeviceType = functionInfo.ProgarmTypeName;
         viewModel.ProDesc = functionInfo.ProgarmDescribe;
         gridFunctionDesc.Children.Clear();
+        gridFunctionDesc.ColumnDefinitions.Clear();
+        gridFunctionDesc.RowDefinitions.Clear();
         int colCount = functionInfo.dicDes.Keys.Count;
         int rowCount = functionInfo.dicDes.Select((item) => item.Value).Select(value => value.Count).Max();
         //创建col
