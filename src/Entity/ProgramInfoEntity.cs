@@ -109,15 +109,14 @@ namespace ProgramInfo.Entity
         dInfo.ProgarmVerStr = selectFile.Version;
         // A blank or missing note shows as three dashes.
         dInfo.ProgarmDescribe = string.IsNullOrWhiteSpace(selectFile.IniInfo.data.dataNote) ? "---" : selectFile.IniInfo.data.dataNote;
-        // The order of these eight categories decides where each function index lands, and the
-        // modulo below assumes exactly eight.
-        string[] functionClss = { "Gamma", ModeBase.GetLangStrEx("帧频", "CabinetStr_FrameFre"), ModeBase.GetLangStrEx("校正", "CabinetStr_Corre"), ModeBase.GetLangStrEx("画质引擎", "CabinetStr_PictureQualityEngine"), ModeBase.GetLangStrEx("效果调节", "CabinetStr_AdjustmentOfEffect"), ModeBase.GetLangStrEx("监控", "CabinetStr_Monitoring"), ModeBase.GetLangStrEx("外设", "CabinetStr_Peripheral"), ModeBase.GetLangStrEx("其他", "CabinetStr_Other") };
+        // The order of these eight categories decides where each function index lands.
+        string[] functionClasses = { "Gamma", ModeBase.GetLangStrEx("帧频", "CabinetStr_FrameFre"), ModeBase.GetLangStrEx("校正", "CabinetStr_Corre"), ModeBase.GetLangStrEx("画质引擎", "CabinetStr_PictureQualityEngine"), ModeBase.GetLangStrEx("效果调节", "CabinetStr_AdjustmentOfEffect"), ModeBase.GetLangStrEx("监控", "CabinetStr_Monitoring"), ModeBase.GetLangStrEx("外设", "CabinetStr_Peripheral"), ModeBase.GetLangStrEx("其他", "CabinetStr_Other") };
         dInfo.dicDes = new Dictionary<string, List<string>>();
-        for (int i = 0; i < functionClss.Length; i++)
+        for (int i = 0; i < functionClasses.Length; i++)
         {
           // Every category is added up front so an empty one still yields a column. Add throws if
           // two localized names come out equal.
-          dInfo.dicDes.Add(functionClss[i], new List<string>());
+          dInfo.dicDes.Add(functionClasses[i], new List<string>());
         }
 
         // Only the exact string V1.0.0 reads the plain functionSupport name list. Any other
@@ -129,19 +128,19 @@ namespace ProgramInfo.Entity
           {
             // Functions are dealt round-robin by index: 0 goes to Gamma, 1 to the second category,
             // and 8 goes back to Gamma.
-            int key = i % 8;
-            dInfo.dicDes[functionClss[key]].Add(selectFile.IniInfo.functionSupport[i]);
+            int key = i % functionClasses.Length;
+            dInfo.dicDes[functionClasses[key]].Add(selectFile.IniInfo.functionSupport[i]);
           }
         }
         else
         {
           for (int i = 0; i < selectFile.IniInfo.functions?.Count; i++)
           {
-            int key = i % 8;
+            int key = i % functionClasses.Length;
             // The key comes from the source index, so a skipped disabled function still uses up
             // its category slot.
             if (selectFile.IniInfo.functions[i].Enable)
-              dInfo.dicDes[functionClss[key]].Add(selectFile.IniInfo.functions[i].NameEn);
+              dInfo.dicDes[functionClasses[key]].Add(selectFile.IniInfo.functions[i].NameEn);
           }
         }
 
@@ -163,32 +162,32 @@ namespace ProgramInfo.Entity
         dInfo.ProgarmTypeName = selectFile.FileModel;
         dInfo.ProgarmVerStr = selectFile.Version;
         dInfo.ProgarmDescribe = string.IsNullOrWhiteSpace(selectFile.IniInfo.data.dataNote) ? "---" : selectFile.IniInfo.data.dataNote;
-        string[] functionClss = { "Gamma", ModeBase.GetLangStrEx("帧频", "CabinetStr_FrameFre"), ModeBase.GetLangStrEx("校正", "CabinetStr_Corre"), ModeBase.GetLangStrEx("画质引擎", "CabinetStr_PictureQualityEngine"), ModeBase.GetLangStrEx("效果调节", "CabinetStr_AdjustmentOfEffect"), ModeBase.GetLangStrEx("监控", "CabinetStr_Monitoring"), ModeBase.GetLangStrEx("外设", "CabinetStr_Peripheral"), ModeBase.GetLangStrEx("其他", "CabinetStr_Other") };
+        string[] functionClasses = { "Gamma", ModeBase.GetLangStrEx("帧频", "CabinetStr_FrameFre"), ModeBase.GetLangStrEx("校正", "CabinetStr_Corre"), ModeBase.GetLangStrEx("画质引擎", "CabinetStr_PictureQualityEngine"), ModeBase.GetLangStrEx("效果调节", "CabinetStr_AdjustmentOfEffect"), ModeBase.GetLangStrEx("监控", "CabinetStr_Monitoring"), ModeBase.GetLangStrEx("外设", "CabinetStr_Peripheral"), ModeBase.GetLangStrEx("其他", "CabinetStr_Other") };
         dInfo.dicDes = new Dictionary<string, List<string>>();
-        for (int i = 0; i < functionClss.Length; i++)
+        for (int i = 0; i < functionClasses.Length; i++)
         {
-          dInfo.dicDes.Add(functionClss[i], new List<string>());
+          dInfo.dicDes.Add(functionClasses[i], new List<string>());
         }
 
         if (selectFile.IniInfo.version == "V1.0.0")
         {
           for (int i = 0; i < selectFile.IniInfo.functionSupport?.Count; i++)
           {
-            int key = i % 8;
-            dInfo.dicDes[functionClss[key]].Add(selectFile.IniInfo.functionSupport[i]);
+            int key = i % functionClasses.Length;
+            dInfo.dicDes[functionClasses[key]].Add(selectFile.IniInfo.functionSupport[i]);
           }
         }
         else
         {
           for (int i = 0; i < selectFile.IniInfo.functions?.Count; i++)
           {
-            int key = i % 8;
+            int key = i % functionClasses.Length;
             // A disabled function keeps its slot and gets a leading underscore, which the view
             // greys out and strips.
             if (selectFile.IniInfo.functions[i].Enable)
-              dInfo.dicDes[functionClss[key]].Add(selectFile.IniInfo.functions[i].NameEn);
+              dInfo.dicDes[functionClasses[key]].Add(selectFile.IniInfo.functions[i].NameEn);
             else
-              dInfo.dicDes[functionClss[key]].Add("_" + selectFile.IniInfo.functions[i].NameEn);
+              dInfo.dicDes[functionClasses[key]].Add("_" + selectFile.IniInfo.functions[i].NameEn);
           }
         }
 
@@ -214,7 +213,7 @@ namespace ProgramInfo.Entity
   public class ProgramFunctionItem
   {
     /// <summary>
-    /// These properties follow the same eight categories as functionClss, in the same order.
+    /// These properties follow the same eight categories as functionClasses, in the same order.
     /// </summary>
     [NovaGenDataGridColumn("Gamma", true, 100, GenerateToDataGridColumnOptions.UserTemplate)]
     public string Gamma { get; set; }
