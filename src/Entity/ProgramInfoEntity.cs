@@ -70,19 +70,19 @@ namespace ProgramInfo.Entity
         return false;
       if (!(obj is ProgramFile))
         return false;
-      ProgramFile copyCabinet = (ProgramFile)obj;
+      ProgramFile target = (ProgramFile)obj;
 
-      copyCabinet.Mark = Mark;
-      copyCabinet.Number = Number;
-      copyCabinet.FileName = FileName;
-      copyCabinet.FileTypeStr = FileTypeStr;
-      copyCabinet.FileModel = FileModel;
-      copyCabinet.Version = Version;
-      copyCabinet.ModifyTime = ModifyTime;
-      copyCabinet.FileType = FileType;
-      copyCabinet.FilePath = FilePath;
-      copyCabinet.FileIniPath = FileIniPath;
-      copyCabinet.ChipSupports = new List<IniChipInfo>();
+      target.Mark = Mark;
+      target.Number = Number;
+      target.FileName = FileName;
+      target.FileTypeStr = FileTypeStr;
+      target.FileModel = FileModel;
+      target.Version = Version;
+      target.ModifyTime = ModifyTime;
+      target.FileType = FileType;
+      target.FilePath = FilePath;
+      target.FileIniPath = FileIniPath;
+      target.ChipSupports = new List<IniChipInfo>();
       return true;
     }
   }
