@@ -81,8 +81,8 @@ namespace ProgramInfo
             gridFunctionDesc.RowDefinitions.Add(row);
           }
 
-          // This counts dictionary entries, so it is the column index. The inner i is the row.
-          int rowIndex = 0;
+          // The inner i is the row.
+          int colIndex = 0;
 
           foreach (var item in functionInfo.dicDes)
           {
@@ -111,7 +111,7 @@ namespace ProgramInfo
                 // left edge, so neighbouring cells never draw a line twice.
                 Border b = new Border
                 {
-                  BorderThickness = new Thickness(rowIndex == 0 ? 1 : 0, 0, 1, 1),
+                  BorderThickness = new Thickness(colIndex == 0 ? 1 : 0, 0, 1, 1),
                   BorderBrush = borderBrush,
                   Child = tb,
                   Padding = new Thickness(10, 0, 0, 0)
@@ -122,25 +122,25 @@ namespace ProgramInfo
                 {
                   b.BorderThickness = new Thickness(0, 1, 1, 1);
                 }
-                if (i == 0 && rowIndex == 0)
+                if (i == 0 && colIndex == 0)
                 {
                   b.BorderThickness = new Thickness(1, 1, 1, 1);
                 }
-                Add2Grid(b, i, rowIndex);
+                Add2Grid(b, i, colIndex);
               }
               else
               {
                 Border b = new Border
                 {
-                  BorderThickness = new Thickness(rowIndex == 0 ? 1 : 0, 0, 1, 1),
+                  BorderThickness = new Thickness(colIndex == 0 ? 1 : 0, 0, 1, 1),
                   BorderBrush = borderBrush,
                   Padding = new Thickness(10, 0, 0, 0)
                 };
-                Add2Grid(b, i, rowIndex);
+                Add2Grid(b, i, colIndex);
               }
             }
 
-            rowIndex++;
+            colIndex++;
           }
           tabFunctionDesc.Visibility = Visibility.Visible;
         }
@@ -194,7 +194,7 @@ namespace ProgramInfo
           gridFunctionDesc.RowDefinitions.Add(row);
         }
 
-        int rowIndex = 0;
+        int colIndex = 0;
 
         foreach (var item in functionInfo.dicDes)
         {
@@ -218,7 +218,7 @@ namespace ProgramInfo
               }
               Border b = new Border
               {
-                BorderThickness = new Thickness(rowIndex == 0 ? 1 : 0, 0, 1, 1),
+                BorderThickness = new Thickness(colIndex == 0 ? 1 : 0, 0, 1, 1),
                 BorderBrush = borderBrush,
                 Child = tb,
                 Padding = new Thickness(10, 0, 0, 0)
@@ -227,25 +227,25 @@ namespace ProgramInfo
               {
                 b.BorderThickness = new Thickness(0, 1, 1, 1);
               }
-              if (i == 0 && rowIndex == 0)
+              if (i == 0 && colIndex == 0)
               {
                 b.BorderThickness = new Thickness(1, 1, 1, 1);
               }
-              Add2Grid(b, i, rowIndex);
+              Add2Grid(b, i, colIndex);
             }
             else
             {
               Border b = new Border
               {
-                BorderThickness = new Thickness(rowIndex == 0 ? 1 : 0, 0, 1, 1),
+                BorderThickness = new Thickness(colIndex == 0 ? 1 : 0, 0, 1, 1),
                 BorderBrush = borderBrush,
                 Padding = new Thickness(10, 0, 0, 0)
               };
-              Add2Grid(b, i, rowIndex);
+              Add2Grid(b, i, colIndex);
             }
           }
 
-          rowIndex++;
+          colIndex++;
         }
         tabFunctionDesc.Visibility = Visibility.Visible;
       }
