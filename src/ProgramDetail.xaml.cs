@@ -16,11 +16,11 @@ namespace ProgramInfo
   /// </summary>
   public partial class ProgramDetail : UserControl
   {
+    private ProgramDetailViewModel viewModel;
     /// <summary>
     /// These brushes are shared by every generated cell. Enabled text uses foreground and the grid
     /// lines use borderBrush.
     /// </summary>
-    private ProgramDetailViewModel viewModel;
     private Brush foreground = new SolidColorBrush(Color.FromRgb(51, 51, 51));
     private Brush borderBrush = new SolidColorBrush(Color.FromRgb(186, 186, 186));
     private Brush colBackBrush = new SolidColorBrush(Color.FromRgb(222, 222, 222));
